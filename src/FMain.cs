@@ -41,6 +41,7 @@ namespace INISSInstaller
           // The check below relies on ProcessEnded having stored regsvr32's exit code by now,
           // where 0 means success.
           process.WaitForExit();
+          process.Dispose();
         }
 
         if (code == 0)
