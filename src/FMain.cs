@@ -73,8 +73,7 @@ namespace INISSInstaller
 
     private string FormatLog(string message)
     {
-      DateTime dt = DateTime.Now;
-      return string.Format("[{0:dd.MM.yyyy HH:mm:ss}] - {1}{2}", dt, message, Environment.NewLine);
+      return string.Format("[{0:dd.MM.yyyy HH:mm:ss}] - {1}{2}", DateTime.Now, message, Environment.NewLine);
     }
 
     private void FMain_Load(object sender, EventArgs e)
